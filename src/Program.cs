@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 
 namespace Privifen.Nucleus.SQL2014
 {
@@ -32,7 +33,7 @@ namespace Privifen.Nucleus.SQL2014
         {
             var psi = new ProcessStartInfo();
             psi.FileName = "setup.exe";
-            psi.Arguments = string.Join(" ", args);
+            psi.Arguments = string.Join(" ", args.Select(a => a.Contains(" ") ? "\"" + a + (a.EndsWith("\\") ? "\\" : "") + "\"" : a));
             psi.CreateNoWindow = true;
             psi.Verb = "runas";
             // With shell execute, the default here, the working directory is where "setup.exe" is

@@ -1,4 +1,4 @@
-// Stand-in for setup.exe, SQL Server setup: prints its parameters, refuses without the licence terms.
+// Stand-in for setup.exe, SQL Server setup: prints its parameters one a line, refuses without the licence terms.
 using System;
 
 class Setup
@@ -10,7 +10,7 @@ class Setup
             Console.WriteLine("/IACCEPTSQLSERVERLICENSETERMS is required.");
             return 1;
         }
-        Console.WriteLine(string.Join(" ", args));
+        Console.WriteLine(string.Join("\n", args));
         return 0;
     }
 }

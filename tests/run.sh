@@ -1,5 +1,4 @@
 #!/bin/sh
-# Builds the program and the stand-ins, then runs the install job from stubs/bin.
 cd "$(dirname "$0")/.." || exit 2
 dotnet build src -v q || exit 2
 mkdir -p stubs/bin
@@ -14,7 +13,11 @@ check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1))
 params="/ACTION=Install /QS /IACCEPTSQLSERVERLICENSETERMS /INSTANCENAME=SQLEXPRESS"
 out=$(mono "$exe" $params); code=$?
 check "install exits 0, setup extracted and given the parameters" \
-  '[ $code = 0 ] && [ -f "$TMPDIR/SQLEXPRESS/setup.exe" ] && [ "$out" = "$params" ]'
+  '[ $code = 0 ] && [ -f "$TMPDIR/SQLEXPRESS/setup.exe" ] && [ "$(echo $out)" = "$params" ]'
+dir='/INSTANCEDIR=D:\SQL Data\'
+out=$(mono "$exe" "$dir" /IACCEPTSQLSERVERLICENSETERMS)
+check "a value with a space reaches setup whole" '[ "${out%%
+*}" = "$dir" ]'
 mono "$exe" /ACTION=Install /QS >/dev/null; code=$?
 check "without the licence terms it exits with setup's 1" '[ $code = 1 ]'
 
